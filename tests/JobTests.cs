@@ -1,0 +1,214 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static Demo.Tests.MainWindow;
+
+namespace Demo.Tests
+{
+	public class JobTests
+	{
+		private static readonly string[] Initializing =
+		{
+			"REGISTRATION(1, 1)", "RESET_SYSTEM(1)", "SET_VAR(1, 10, 3, 5, 150)", "SET_DEFDIR(1, 0, 0)",
+			"SET_MODE(1, 0, 0)", "SET_SERVO_ON(1, 1, 1)", "SET_NC(1, 0)",
+		};
+
+		private static bool PanelsEnabled(MainWindow window)
+		{
+			foreach (string panel in new[] { "panel1", "panel2", "panel3", "panel4", "panel5" })
+				if (!window.Get<Panel>(panel).Enabled)
+					return false;
+			return true;
+		}
+
+		private static string[] Result(MainWindow window)
+		{
+			ListBox list = window.Get<ListBox>("listBoxMsg");
+			string[] lines = new string[list.Items.Count];
+			list.Items.CopyTo(lines, 0);
+			return lines;
+		}
+
+		private static void Text(Form dialog, string box, string text)
+		{
+			Get<TextBox>(dialog, box).Text = text;
+		}
+
+		private static void Pick(Form dialog, string combo, int index)
+		{
+			Get<ComboBox>(dialog, combo).SelectedIndex = index;
+		}
+
+		[Fact]
+		public void StartFindsTheCardAndInitializesItWithTheDefaults()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				string[] sent = window.Sent();
+				Assert.Equal(Initializing, sent.Skip(sent.Length - Initializing.Length));
+				Assert.True(PanelsEnabled(window));
+				Assert.Equal("I-8091 Card in 1 Slot", window.Get<Label>("labelCard").Text);
+				Assert.Equal("150", window.Get<TextBox>("textBoxHSP").Text);
+				Assert.Equal("CW_CCW", window.Get<TextBox>("textBoxXmode").Text);
+				Assert.Equal("ON", window.Get<TextBox>("textBoxYson").Text);
+			}
+		}
+
+		[Fact]
+		public void StartWithoutCardSendsNothingAndLeavesThePanelsDisabled()
+		{
+			using (MainWindow window = new MainWindow("0"))
+			{
+				Assert.Empty(window.Sent());
+				Assert.Equal("I-8091 Card Not found", window.Get<Label>("labelCard").Text);
+				Assert.Equal("1", window.Get<ComboBox>("comboBoxSlot").Text);
+				Assert.False(window.Get<Panel>("panel1").Enabled);
+				Assert.False(window.Get<Button>("btnInitial").Enabled);
+			}
+		}
+
+		[Fact]
+		public void ChoosingASlotReinitializesTheCardOrDisablesEverything()
+		{
+			using (MainWindow window = new MainWindow("3"))
+			{
+				ComboBox slot = window.Get<ComboBox>("comboBoxSlot");
+				Assert.Matches("(?i)card in 3 slot", window.Get<Label>("labelCard").Text);
+
+				slot.SelectedIndex = 4;
+				window.Sent();
+				slot.SelectedIndex = 5;
+				Assert.Empty(window.Sent());
+				Assert.Equal("I-8091 Card Not found", window.Get<Label>("labelCard").Text);
+				Assert.False(window.Get<Button>("btnInitial").Enabled);
+				foreach (string panel in new[] { "panel1", "panel2", "panel3", "panel4", "panel5" })
+					Assert.False(window.Get<Panel>(panel).Enabled);
+
+				slot.SelectedIndex = 2;
+				Assert.Equal("REGISTRATION(3, 3)", window.Sent()[0]);
+				Assert.True(PanelsEnabled(window));
+				Assert.Matches("(?i)card in 3 slot", window.Get<Label>("labelCard").Text);
+			}
+		}
+
+		[Fact]
+		public void InitialAndResetSystemSendToTheCard()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				window.Sent();
+				window.Click("btnInitial");
+				Assert.Equal(Initializing, window.Sent());
+				window.Click("btnResetSystem");
+				Assert.Equal(new[] { "RESET_SYSTEM(1)" }, window.Sent());
+			}
+		}
+
+		[Fact]
+		public void SetVarStoresShowsAndSendsTheChosenAccDec()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				window.Sent();
+				window.Click("btnSetVar", d => Pick(d, "comboBoxAD", 4), "btnOK");
+				Assert.Equal(new[] { "SET_VAR(1, 10, 4, 5, 150)" }, window.Sent());
+				Assert.Equal("4", window.Get<TextBox>("textBoxAD").Text);
+			}
+		}
+
+		[Fact]
+		public void CancelInADialogSendsNothing()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				window.Sent();
+				window.Click("btnSetVar", d => Pick(d, "comboBoxAD", 1), "btnCancel");
+				window.Click("btnSetNc", d => Pick(d, "comboBoxO", 1), "btnCancel");
+				window.Click("btnIntpLine02", d => Text(d, "textBoxX", "9"), "btnCancel");
+				Assert.Empty(window.Sent());
+				Assert.Equal("3", window.Get<TextBox>("textBoxAD").Text);
+				Assert.Equal("OFF", window.Get<TextBox>("textBoxNC").Text);
+			}
+		}
+
+		[Fact]
+		public void SetDefDirSetModeSetServoOnAndSetNcStoreShowAndSendTheOptions()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				window.Sent();
+				window.Click("btnSetDefdir", d => { Pick(d, "comboBoxX", 1); Pick(d, "comboBoxY", 0); }, "btnOK");
+				window.Click("btnSetMode", d => { Pick(d, "comboBoxX", 0); Pick(d, "comboBoxY", 1); }, "btnOK");
+				window.Click("btnSetServoOn", d => { Pick(d, "comboBoxX", 0); Pick(d, "comboBoxY", 1); }, "btnOK");
+				window.Click("btnSetNc", d => Pick(d, "comboBoxO", 1), "btnOK");
+				Assert.Equal(new[] { "SET_DEFDIR(1, 1, 0)", "SET_MODE(1, 0, 1)", "SET_SERVO_ON(1, 0, 1)", "SET_NC(1, 1)" }, window.Sent());
+				Assert.Equal("REVERSE", window.Get<TextBox>("textBoxXdir").Text);
+				Assert.Equal("PULSE_DIR", window.Get<TextBox>("textBoxYmode").Text);
+				Assert.Equal("OFF", window.Get<TextBox>("textBoxXson").Text);
+				Assert.Equal("ON", window.Get<TextBox>("textBoxNC").Text);
+			}
+		}
+
+		[Fact]
+		public void StopButtonsSendTheirStops()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				window.Sent();
+				window.Click("btnStopX");
+				window.Click("btnStopY");
+				window.Click("btnStopAll");
+				Assert.Equal(new[] { "STOP_X(1)", "STOP_Y(1)", "STOP_ALL(1)" }, window.Sent());
+			}
+		}
+
+		[Fact]
+		public void IsStopShowsBothAxesStoppedAfterStart()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				window.Click("btnIsXStop");
+				Assert.Equal(new[] { "X Stop=Yes" }, Result(window));
+				window.Click("btnIsYStop");
+				Assert.Equal(new[] { "Y Stop=Yes" }, Result(window));
+			}
+		}
+
+		[Fact]
+		public void LimitShowsEachBitOfTheInputs()
+		{
+			using (MainWindow window = new MainWindow(null, "0x12", "129"))
+			{
+				window.Click("btnLimitX");
+				Assert.Equal(new[] { "/ORG1=0", "/LS11=1", "xxx  =0", "xxx  =0", "/LS14=1", "/FFEF=0", "/FFFF=0", "/EMG =0" }, Result(window));
+				window.Click("btnLimitY");
+				Assert.Equal(new[] { "/ORG2 =1", "/LS21 =0", "xxx   =0", "xxx   =0", "/LS14 =0", " CPUS =0", "/XSTOP=0", "/YSTOP=1" }, Result(window));
+			}
+		}
+
+		[Fact]
+		public void IntpPulseLineAndLine02SendWhatWasTyped()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				window.Sent();
+				window.Click("btnIntpPulse", d => { Text(d, "textBoxX", "100"); Text(d, "textBoxY", "-50"); }, "btnOK");
+				window.Click("btnIntpLine", d => { Text(d, "textBoxX", "300"); Text(d, "textBoxY", "200"); }, "btnOK");
+				window.Click("btnIntpLine02", d => { Text(d, "textBoxX", "40"); Text(d, "textBoxY", "-60"); }, "btnOK");
+				Assert.Equal(new[] { "INTP_PULSE(1, 100, -50)", "INTP_LINE(1, 300, 200)", "INTP_LINE02(1, 40, -60, 5, 0)" }, window.Sent());
+			}
+		}
+
+		[Fact]
+		public void ExitAsksAndOnlyYesCloses()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				window.Click("btnExit", box => box.DialogResult = DialogResult.No);
+				Assert.True(window.Main.Visible);
+				window.Click("btnExit", box => box.DialogResult = DialogResult.Yes);
+				Assert.True(window.Main.IsDisposed);
+			}
+		}
+	}
+}
