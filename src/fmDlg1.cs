@@ -204,7 +204,7 @@ namespace Demo
 
 			// Intp_Line is matched here and again below, so its X and Y boxes end up showing
 			// xpulse and ypulse.
-			if (fmMain.cmdNo == fmMain.i8091_Intp_Line || fmMain.cmdNo == fmMain.i8091_Intp_Line02 )
+			if (fmMain.cmdNo == fmMain.i8091_Intp_Line || fmMain.cmdNo == fmMain.i8091_Intp_Line02 || fmMain.cmdNo == fmMain.i8091_Intp_Circle02 || fmMain.cmdNo == fmMain.i8091_Intp_Arc02 )
 			{
 				textBoxX.Text = Convert.ToString(fmMain.x);
 				textBoxY.Text = Convert.ToString(fmMain.y);
@@ -242,7 +242,7 @@ namespace Demo
 				fmMain.card1.AD = (byte)comboBoxAD.SelectedIndex;
 			}
 
-			if (fmMain.cmdNo == fmMain.i8091_Intp_Line || fmMain.cmdNo == fmMain.i8091_Intp_Line02 )
+			if (fmMain.cmdNo == fmMain.i8091_Intp_Line || fmMain.cmdNo == fmMain.i8091_Intp_Line02 || fmMain.cmdNo == fmMain.i8091_Intp_Circle02 || fmMain.cmdNo == fmMain.i8091_Intp_Arc02 )
 			{
 				fmMain.x = Convert.ToInt32(textBoxX.Text);
 				fmMain.y = Convert.ToInt32(textBoxY.Text);

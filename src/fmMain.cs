@@ -1479,8 +1479,6 @@ namespace Demo
 
 			if( btnOK == true)
 			{
-				// x and y start at 0 and stay there, because fmDlg1 writes neither of them for
-				// Circle02.
 				Wincon.Wcon.i8091.INTP_CIRCLE02(slot91, x, y, dir, speed, 0);
 
 				while (Wincon.Wcon.i8091.INTP_STOP() != 0); // wait

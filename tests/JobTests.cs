@@ -200,6 +200,24 @@ namespace Demo.Tests
 		}
 
 		[Fact]
+		public void Circle02AndArc02SendTheTypedPoint()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				window.Sent();
+				window.Click("btnCircle02", d => { Text(d, "textBoxX", "100"); Text(d, "textBoxY", "0"); }, "btnOK");
+				window.Click("btnArc02", d =>
+				{
+					Text(d, "textBoxX", "100");
+					Text(d, "textBoxY", "100");
+					Text(d, "textBoxARC", "100");
+					Text(d, "textBoxSlow", "20");
+				}, "btnOK");
+				Assert.Equal(new[] { "INTP_CIRCLE02(1, 100, 0, 0, 5, 0)", "INTP_ARC02(1, 100, 100, 100, 0, 20, 0)" }, window.Sent());
+			}
+		}
+
+		[Fact]
 		public void ExitAsksAndOnlyYesCloses()
 		{
 			using (MainWindow window = new MainWindow())
