@@ -108,9 +108,11 @@ namespace Demo
 			// 
 			// panel2
 			// 
-			this.panel2.Location = new System.Drawing.Point(40, 120);
+			this.panel2.Controls.Add(this.rdoberCCW);
+			this.panel2.Controls.Add(this.rdoberCW);
+			this.panel2.Location = new System.Drawing.Point(40, 96);
 			this.panel2.Name = "panel2";
-			this.panel2.Size = new System.Drawing.Size(112, 8);
+			this.panel2.Size = new System.Drawing.Size(120, 24);
 			// 
 			// textBoxPulse
 			// 
@@ -129,7 +131,7 @@ namespace Demo
 			// 
 			// rdoberCCW
 			// 
-			this.rdoberCCW.Location = new System.Drawing.Point(88, 96);
+			this.rdoberCCW.Location = new System.Drawing.Point(48, 0);
 			this.rdoberCCW.Name = "rdoberCCW";
 			this.rdoberCCW.Size = new System.Drawing.Size(72, 24);
 			this.rdoberCCW.Text = "CCW";
@@ -137,7 +139,7 @@ namespace Demo
 			// rdoberCW
 			// 
 			this.rdoberCW.Checked = true;
-			this.rdoberCW.Location = new System.Drawing.Point(40, 96);
+			this.rdoberCW.Location = new System.Drawing.Point(0, 0);
 			this.rdoberCW.Name = "rdoberCW";
 			this.rdoberCW.Size = new System.Drawing.Size(48, 24);
 			this.rdoberCW.TabStop = true;
@@ -240,8 +242,6 @@ namespace Demo
 			this.Controls.Add(this.labelStandard);
 			this.Controls.Add(this.panel2);
 			this.Controls.Add(this.groupBoxDir);
-			this.Controls.Add(this.rdoberCCW);
-			this.Controls.Add(this.rdoberCW);
 			this.Controls.Add(this.rdoberYAxis);
 			this.Controls.Add(this.rdoberXAxis);
 			this.Controls.Add(this.panel1);
@@ -357,7 +357,7 @@ namespace Demo
 					comboBoxO.Text = "OFF";
 					break;
 
-				// These commands need no input here; the OK handler stores nothing for them.
+				// These commands need only the axis here; the OK handler stores nothing else for them.
 				case fmMain.i8091_Slow_Down:
 				case fmMain.i8091_Slow_Stop:
 				case fmMain.i8091_Lsp_Org:
@@ -423,6 +423,11 @@ namespace Demo
 		/// </summary>
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
+			if (rdoberXAxis.Checked == true)
+				fmMain.axis = fmMain.X_axis;
+			else
+				fmMain.axis = fmMain.Y_axis;
+
 			switch (fmMain.cmdNo)
 			{
 				case fmMain.i8091_Set_Defdir:
@@ -459,6 +464,14 @@ namespace Demo
 
 					// CW is stored when the CW button is checked and CCW otherwise; rdoberCW is
 					// checked by default.
+					if (rdoberCW.Checked == true)
+						fmMain.dir = fmMain.CW;
+					else
+						fmMain.dir = fmMain.CCW;
+					break;
+
+				case fmMain.i8091_Lsp_Move :
+				case fmMain.i8091_Hsp_Move :
 					if (rdoberCW.Checked == true)
 						fmMain.dir = fmMain.CW;
 					else

@@ -1222,8 +1222,7 @@ namespace Demo
 			textBoxCmd.Text = "Slow Stop";
 
 			cmdNo = i8091_Slow_Stop;
-			// Reset to 0 before the dialog so a cancelled dialog fails the axis!=0 test; as the
-			// dialog code stands, nothing in fmDlg2 writes axis back.
+			// Reset to 0 before the dialog so a cancelled dialog fails the axis!=0 test.
 			axis = 0;
 			btnOK = false;
 
@@ -1344,8 +1343,6 @@ namespace Demo
 
 			if (btnOK==true && axis!=0)
 			{
-				// dir keeps whatever value the last pulse or CSP dialog left, because the LSP and
-				// HSP move cases in fmDlg2 do not set it.
 				Wincon.Wcon.i8091.LSP_MOVE(slot91, dir, axis);
 			}
 		}

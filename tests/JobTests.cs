@@ -34,6 +34,11 @@ namespace Demo.Tests
 			Get<TextBox>(dialog, box).Text = text;
 		}
 
+		private static void Check(Form dialog, string radio)
+		{
+			Get<RadioButton>(dialog, radio).Checked = true;
+		}
+
 		private static void Pick(Form dialog, string combo, int index)
 		{
 			Get<ComboBox>(dialog, combo).SelectedIndex = index;
@@ -125,6 +130,7 @@ namespace Demo.Tests
 				window.Click("btnSetVar", d => Pick(d, "comboBoxAD", 1), "btnCancel");
 				window.Click("btnSetNc", d => Pick(d, "comboBoxO", 1), "btnCancel");
 				window.Click("btnIntpLine02", d => Text(d, "textBoxX", "9"), "btnCancel");
+				window.Click("btnLspMove", d => Check(d, "rdoberXAxis"), "btnCancel");
 				Assert.Empty(window.Sent());
 				Assert.Equal("3", window.Get<TextBox>("textBoxAD").Text);
 				Assert.Equal("OFF", window.Get<TextBox>("textBoxNC").Text);
@@ -159,6 +165,69 @@ namespace Demo.Tests
 				window.Click("btnStopY");
 				window.Click("btnStopAll");
 				Assert.Equal(new[] { "STOP_X(1)", "STOP_Y(1)", "STOP_ALL(1)" }, window.Sent());
+			}
+		}
+
+		[Fact]
+		public void SlowStopAndSlowDownSendTheChosenAxis()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				window.Sent();
+				window.Click("btnSlowStop", d => Check(d, "rdoberYAxis"), "btnOK");
+				window.Click("btnSlowDown", d => Check(d, "rdoberYAxis"), "btnOK");
+				Assert.Equal(new[] { "SLOW_STOP(1, 2)", "SLOW_DOWN(1, 2)" }, window.Sent());
+			}
+		}
+
+		[Fact]
+		public void LspOrgAndHspOrgSendTheChosenAxis()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				window.Sent();
+				window.Click("btnLspOrg", d => Check(d, "rdoberXAxis"), "btnOK");
+				window.Click("btnHspOrg", d => Check(d, "rdoberXAxis"), "btnOK");
+				Assert.Equal(new[] { "LSP_ORG(1, 1, 1)", "HSP_ORG(1, 1, 1)" }, window.Sent());
+			}
+		}
+
+		[Fact]
+		public void PulseMovesSendTheAxisAndPulses()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				window.Sent();
+				window.Click("btnLspPulseMove", d => { Check(d, "rdoberXAxis"); Text(d, "textBoxPulse", "500"); }, "btnOK");
+				window.Click("btnHspPulseMove", d => { Check(d, "rdoberXAxis"); Text(d, "textBoxPulse", "500"); }, "btnOK");
+				Assert.Equal(new[] { "LSP_PULSE_MOVE(1, 1, 500)", "HSP_PULSE_MOVE(1, 1, 500)" }, window.Sent());
+			}
+		}
+
+		[Fact]
+		public void MovesSendTheAxisAndTheDirectionChosenTogether()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				window.Sent();
+				window.Click("btnLspMove", d => { Check(d, "rdoberXAxis"); Check(d, "rdoberCW"); }, "btnOK");
+				window.Click("btnHspMove", d => { Check(d, "rdoberYAxis"); Check(d, "rdoberCCW"); }, "btnOK");
+				window.Click("btnCspMove", d => { Check(d, "rdoberXAxis"); Check(d, "rdoberCCW"); Text(d, "textBoxPulse", "300"); }, "btnOK");
+				Assert.Equal(new[] { "LSP_MOVE(1, 0, 1)", "HSP_MOVE(1, 1, 2)", "CSP_MOVE(1, 1, 1, 300)" }, window.Sent());
+			}
+		}
+
+		[Fact]
+		public void IsXStopFollowsAMoveAndItsStop()
+		{
+			using (MainWindow window = new MainWindow())
+			{
+				window.Click("btnLspMove", d => Check(d, "rdoberXAxis"), "btnOK");
+				window.Click("btnIsXStop");
+				Assert.Equal(new[] { "X Stop=No" }, Result(window));
+				window.Click("btnStopX");
+				window.Click("btnIsXStop");
+				Assert.Equal(new[] { "X Stop=Yes" }, Result(window));
 			}
 		}
 
