@@ -40,6 +40,13 @@ namespace Wincon.Wcon
 			Console.WriteLine(command + "(" + string.Join(", ", args) + ")");
 		}
 
+		// Sends the command and sets the axis (1 = X, 2 = Y) running.
+		private static void Start(byte axis, string command, params object[] args)
+		{
+			Send(command, args);
+			running[axis] = true;
+		}
+
 		private static byte Input(string variable)
 		{
 			string text = Env.GetEnvironmentVariable(variable);
@@ -95,38 +102,14 @@ namespace Wincon.Wcon
 
 		public static void SLOW_DOWN(byte cardNo, byte axis) { Send("SLOW_DOWN", cardNo, axis); }
 
-		public static void LSP_ORG(byte cardNo, byte dir, byte axis)
-		{
-			Send("LSP_ORG", cardNo, dir, axis);
-			running[axis] = true;
-		}
-
-		public static void HSP_ORG(byte cardNo, byte dir, byte axis)
-		{
-			Send("HSP_ORG", cardNo, dir, axis);
-			running[axis] = true;
-		}
-
+		public static void LSP_ORG(byte cardNo, byte dir, byte axis) { Start(axis, "LSP_ORG", cardNo, dir, axis); }
+		public static void HSP_ORG(byte cardNo, byte dir, byte axis) { Start(axis, "HSP_ORG", cardNo, dir, axis); }
 		public static void LSP_PULSE_MOVE(byte cardNo, byte axis, int pulse) { Send("LSP_PULSE_MOVE", cardNo, axis, pulse); }
 		public static void HSP_PULSE_MOVE(byte cardNo, byte axis, int pulse) { Send("HSP_PULSE_MOVE", cardNo, axis, pulse); }
 
-		public static void LSP_MOVE(byte cardNo, byte dir, byte axis)
-		{
-			Send("LSP_MOVE", cardNo, dir, axis);
-			running[axis] = true;
-		}
-
-		public static void HSP_MOVE(byte cardNo, byte dir, byte axis)
-		{
-			Send("HSP_MOVE", cardNo, dir, axis);
-			running[axis] = true;
-		}
-
-		public static void CSP_MOVE(byte cardNo, byte dir, byte axis, ushort speed)
-		{
-			Send("CSP_MOVE", cardNo, dir, axis, speed);
-			running[axis] = true;
-		}
+		public static void LSP_MOVE(byte cardNo, byte dir, byte axis) { Start(axis, "LSP_MOVE", cardNo, dir, axis); }
+		public static void HSP_MOVE(byte cardNo, byte dir, byte axis) { Start(axis, "HSP_MOVE", cardNo, dir, axis); }
+		public static void CSP_MOVE(byte cardNo, byte dir, byte axis, ushort speed) { Start(axis, "CSP_MOVE", cardNo, dir, axis, speed); }
 
 		public static void INTP_PULSE(byte cardNo, short xpulse, short ypulse) { Send("INTP_PULSE", cardNo, xpulse, ypulse); }
 		public static void INTP_LINE(byte cardNo, int x, int y) { Send("INTP_LINE", cardNo, x, y); }

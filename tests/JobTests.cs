@@ -80,9 +80,8 @@ namespace Demo.Tests
 				ComboBox slot = window.Get<ComboBox>("comboBoxSlot");
 				Assert.Matches("(?i)card in 3 slot", window.Get<Label>("labelCard").Text);
 
-				slot.SelectedIndex = 4;
 				window.Sent();
-				slot.SelectedIndex = 5;
+				slot.SelectedIndex = 4;
 				Assert.Empty(window.Sent());
 				Assert.Equal("I-8091 Card Not found", window.Get<Label>("labelCard").Text);
 				Assert.False(window.Get<Button>("btnInitial").Enabled);
