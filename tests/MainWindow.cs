@@ -71,16 +71,15 @@ namespace Demo.Tests
 			if (answer != null)
 				timer.Start();
 			Get<Button>(button).PerformClick();
-			timer.Stop();
+			timer.Dispose();
 		}
 
-		/// <summary>Sets a dialog's controls, then clicks its OK button.</summary>
+		/// <summary>Sets a dialog's controls, then clicks its OK or Cancel button.</summary>
 		public void Click(string button, Action<Form> settings, string dialogButton)
 		{
 			Click(button, dialog =>
 			{
-				if (settings != null)
-					settings(dialog);
+				settings(dialog);
 				Get<Button>(dialog, dialogButton).PerformClick();
 			});
 		}
