@@ -13,9 +13,11 @@ namespace Demo.Tests
 			"SET_MODE(1, 0, 0)", "SET_SERVO_ON(1, 1, 1)", "SET_NC(1, 0)",
 		};
 
+		private static readonly string[] Panels = { "panel1", "panel2", "panel3", "panel4", "panel5" };
+
 		private static bool PanelsEnabled(MainWindow window)
 		{
-			foreach (string panel in new[] { "panel1", "panel2", "panel3", "panel4", "panel5" })
+			foreach (string panel in Panels)
 				if (!window.Get<Panel>(panel).Enabled)
 					return false;
 			return true;
@@ -85,7 +87,7 @@ namespace Demo.Tests
 				Assert.Empty(window.Sent());
 				Assert.Equal("I-8091 Card Not found", window.Get<Label>("labelCard").Text);
 				Assert.False(window.Get<Button>("btnInitial").Enabled);
-				foreach (string panel in new[] { "panel1", "panel2", "panel3", "panel4", "panel5" })
+				foreach (string panel in Panels)
 					Assert.False(window.Get<Panel>(panel).Enabled);
 
 				slot.SelectedIndex = 2;
