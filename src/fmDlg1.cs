@@ -101,6 +101,7 @@ namespace Demo
 			this.comboBoxAD.Items.Add("2");
 			this.comboBoxAD.Items.Add("3");
 			this.comboBoxAD.Items.Add("4");
+			this.comboBoxAD.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboBoxAD.Location = new System.Drawing.Point(80, 32);
 			this.comboBoxAD.Name = "comboBoxAD";
 			this.comboBoxAD.Size = new System.Drawing.Size(88, 20);
@@ -202,8 +203,6 @@ namespace Demo
 		{
 			comboBoxAD.Text = 	Convert.ToString(fmMain.card1.AD);
 
-			// Intp_Line is matched here and again below, so its X and Y boxes end up showing
-			// xpulse and ypulse.
 			if (fmMain.cmdNo == fmMain.i8091_Intp_Line || fmMain.cmdNo == fmMain.i8091_Intp_Line02 || fmMain.cmdNo == fmMain.i8091_Intp_Circle02 || fmMain.cmdNo == fmMain.i8091_Intp_Arc02 )
 			{
 				textBoxX.Text = Convert.ToString(fmMain.x);
@@ -223,7 +222,7 @@ namespace Demo
 				textBoxSlow.Text = "0" ;
 			}
 
-			if (fmMain.cmdNo == fmMain.i8091_Intp_Line || fmMain.cmdNo == fmMain.i8091_Intp_Pulse  )
+			if (fmMain.cmdNo == fmMain.i8091_Intp_Pulse  )
 			{
 				textBoxX.Text = Convert.ToString(fmMain.xpulse) ;
 				textBoxY.Text = Convert.ToString(fmMain.ypulse) ;
@@ -231,40 +230,46 @@ namespace Demo
 		}
 
 		/// <summary>
-		/// Conversions run without checks: empty or non-numeric text throws here, before btnOK is
-		/// set or the dialog is closed.
+		/// Empty or non-numeric text leaves the dialog open, with btnOK not set, for a new entry.
 		/// </summary>
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-			if (fmMain.cmdNo == fmMain.i8091_Set_Var)
+			try
 			{
-				// SelectedIndex is -1 if no item is chosen, and the byte cast turns that into 255.
-				fmMain.card1.AD = (byte)comboBoxAD.SelectedIndex;
+				if (fmMain.cmdNo == fmMain.i8091_Set_Var)
+				{
+					// The list holds 0 to 4 in order, so the picked index is the AD value.
+					fmMain.card1.AD = (byte)comboBoxAD.SelectedIndex;
+				}
+
+				if (fmMain.cmdNo == fmMain.i8091_Intp_Line || fmMain.cmdNo == fmMain.i8091_Intp_Line02 || fmMain.cmdNo == fmMain.i8091_Intp_Circle02 || fmMain.cmdNo == fmMain.i8091_Intp_Arc02 )
+				{
+					fmMain.x = Convert.ToInt32(textBoxX.Text);
+					fmMain.y = Convert.ToInt32(textBoxY.Text);
+				}
+
+				if (fmMain.cmdNo == fmMain.i8091_Intp_Circle02  )
+				{
+					fmMain.speed = fmMain.card1.LSP;
+				}
+
+				if (fmMain.cmdNo == fmMain.i8091_Intp_Arc02  )
+				{
+					fmMain.R = Convert.ToInt32(textBoxARC.Text);
+					fmMain.speed = (ushort)Convert.ToInt32(textBoxSlow.Text);
+
+				}
+
+				if (fmMain.cmdNo == fmMain.i8091_Intp_Pulse  )
+				{
+					// The cast keeps only the low 16 bits, so 40000 becomes -25536.
+					fmMain.xpulse = (short)Convert.ToInt32(textBoxX.Text);
+					fmMain.ypulse = (short)Convert.ToInt32(textBoxY.Text);
+				}
 			}
-
-			if (fmMain.cmdNo == fmMain.i8091_Intp_Line || fmMain.cmdNo == fmMain.i8091_Intp_Line02 || fmMain.cmdNo == fmMain.i8091_Intp_Circle02 || fmMain.cmdNo == fmMain.i8091_Intp_Arc02 )
+			catch (FormatException)
 			{
-				fmMain.x = Convert.ToInt32(textBoxX.Text);
-				fmMain.y = Convert.ToInt32(textBoxY.Text);
-			}
-
-			if (fmMain.cmdNo == fmMain.i8091_Intp_Circle02  )
-			{
-				fmMain.speed = fmMain.card1.LSP;
-			}
-
-			if (fmMain.cmdNo == fmMain.i8091_Intp_Arc02  )
-			{
-				fmMain.R = Convert.ToInt32(textBoxARC.Text);
-				fmMain.speed = (ushort)Convert.ToInt32(textBoxSlow.Text);
-
-			}
-
-			if (fmMain.cmdNo == fmMain.i8091_Intp_Line || fmMain.cmdNo == fmMain.i8091_Intp_Pulse  )
-			{
-				// The cast keeps only the low 16 bits, so 40000 becomes -25536.
-				fmMain.xpulse = (short)Convert.ToInt32(textBoxX.Text);
-				fmMain.ypulse = (short)Convert.ToInt32(textBoxY.Text);
+				return;
 			}
 
 			fmMain.btnOK = true;

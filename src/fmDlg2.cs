@@ -149,6 +149,7 @@ namespace Demo
 			// 
 			this.comboBoxY.Items.Add("Normal");
 			this.comboBoxY.Items.Add("Reverse");
+			this.comboBoxY.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboBoxY.Location = new System.Drawing.Point(88, 144);
 			this.comboBoxY.Name = "comboBoxY";
 			this.comboBoxY.Size = new System.Drawing.Size(80, 20);
@@ -157,6 +158,7 @@ namespace Demo
 			// 
 			this.comboBoxX.Items.Add("Normal");
 			this.comboBoxX.Items.Add("Reverse");
+			this.comboBoxX.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboBoxX.Location = new System.Drawing.Point(88, 112);
 			this.comboBoxX.Name = "comboBoxX";
 			this.comboBoxX.Size = new System.Drawing.Size(80, 20);
@@ -165,6 +167,7 @@ namespace Demo
 			// 
 			this.comboBoxO.Items.Add("Normal");
 			this.comboBoxO.Items.Add("Reverse");
+			this.comboBoxO.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboBoxO.Location = new System.Drawing.Point(88, 80);
 			this.comboBoxO.Name = "comboBoxO";
 			this.comboBoxO.Size = new System.Drawing.Size(80, 20);
@@ -308,6 +311,10 @@ namespace Demo
 					comboBoxX.Visible = true;
 					comboBoxY.Visible = true;
 
+					comboBoxX.Items.Clear();
+					comboBoxX.Items.AddRange(new object[] {"CW_CCW", "PULSE_DIR"});
+					comboBoxY.Items.Clear();
+					comboBoxY.Items.AddRange(new object[] {"CW_CCW", "PULSE_DIR"});
 					comboBoxX.Text = ( fmMain.card1.xmode == 0 ? "CW_CCW" : "PULSE_DIR");
 					comboBoxY.Text = ( fmMain.card1.ymode == 0 ? "CW_CCW" : "PULSE_DIR");
 					break;
@@ -330,6 +337,10 @@ namespace Demo
 					comboBoxX.Visible = true;
 					comboBoxY.Visible = true;
 
+					comboBoxX.Items.Clear();
+					comboBoxX.Items.AddRange(new object[] {"OFF", "ON"});
+					comboBoxY.Items.Clear();
+					comboBoxY.Items.AddRange(new object[] {"OFF", "ON"});
 					comboBoxX.Text = ( fmMain.card1.xson == 0 ? "OFF" : "ON");
 					comboBoxY.Text = ( fmMain.card1.yson == 0 ? "OFF" : "ON");
 					break;
@@ -352,8 +363,8 @@ namespace Demo
 					comboBoxX.Visible = false;
 					comboBoxY.Visible = false;
 
-					// The text may match no list entry, so an OK with no pick leaves SelectedIndex
-					// at -1, stored as 255.
+					comboBoxO.Items.Clear();
+					comboBoxO.Items.AddRange(new object[] {"OFF", "ON"});
 					comboBoxO.Text = "OFF";
 					break;
 
@@ -419,7 +430,8 @@ namespace Demo
 
 		/// <summary>
 		/// Each case stores only its own fields; other fmMain statics keep the values the caller
-		/// reset them to.
+		/// reset them to. Text that is empty, not a number or out of range leaves the dialog open,
+		/// with btnOK not set, for a new entry.
 		/// </summary>
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
@@ -428,81 +440,91 @@ namespace Demo
 			else
 				fmMain.axis = fmMain.Y_axis;
 
-			switch (fmMain.cmdNo)
+			try
 			{
-				case fmMain.i8091_Set_Defdir:
-					// SelectedIndex -1, when nothing was picked from the list, becomes 255 through
-					// the byte cast.
-					fmMain.card1.xdir = (byte)comboBoxX.SelectedIndex; 
-					fmMain.card1.ydir = (byte)comboBoxY.SelectedIndex;
-					break;
+				switch (fmMain.cmdNo)
+				{
+					case fmMain.i8091_Set_Defdir:
+						// Each list holds its options in the order of their values, so the picked
+						// index is the value stored.
+						fmMain.card1.xdir = (byte)comboBoxX.SelectedIndex; 
+						fmMain.card1.ydir = (byte)comboBoxY.SelectedIndex;
+						break;
 
-				case fmMain.i8091_Set_Mode:
-					fmMain.card1.xmode = (byte)comboBoxX.SelectedIndex; 
-					fmMain.card1.ymode = (byte)comboBoxY.SelectedIndex;
-					break;
+					case fmMain.i8091_Set_Mode:
+						fmMain.card1.xmode = (byte)comboBoxX.SelectedIndex; 
+						fmMain.card1.ymode = (byte)comboBoxY.SelectedIndex;
+						break;
 
-				case fmMain.i8091_Set_Servo_On:
-					fmMain.card1.xson = (byte)comboBoxX.SelectedIndex ;
-					fmMain.card1.yson = (byte)comboBoxY.SelectedIndex ;
-					break;
+					case fmMain.i8091_Set_Servo_On:
+						fmMain.card1.xson = (byte)comboBoxX.SelectedIndex ;
+						fmMain.card1.yson = (byte)comboBoxY.SelectedIndex ;
+						break;
 
-				case fmMain.i8091_Set_Nc :
-					fmMain.card1.NCmode = (byte)comboBoxO.SelectedIndex ;
-					break;
+					case fmMain.i8091_Set_Nc :
+						fmMain.card1.NCmode = (byte)comboBoxO.SelectedIndex ;
+						break;
 
-				case fmMain.i8091_Slow_Down :
-				case fmMain.i8091_Slow_Stop :
-				case fmMain.i8091_Lsp_Org :
-				case fmMain.i8091_Hsp_Org :
-					break;
+					case fmMain.i8091_Slow_Down :
+					case fmMain.i8091_Slow_Stop :
+					case fmMain.i8091_Lsp_Org :
+					case fmMain.i8091_Hsp_Org :
+						break;
 
-				case fmMain.i8091_Lsp_Pulse_Move :
-				case fmMain.i8091_Hsp_Pulse_Move :
-					// Convert.ToInt32 throws on empty or non-numeric text, before btnOK is set.
-					fmMain.pulse = Convert.ToInt32(textBoxPulse.Text);
+					case fmMain.i8091_Lsp_Pulse_Move :
+					case fmMain.i8091_Hsp_Pulse_Move :
+						fmMain.pulse = Convert.ToInt32(textBoxPulse.Text);
 
-					// CW is stored when the CW button is checked and CCW otherwise; rdoberCW is
-					// checked by default.
-					if (rdoberCW.Checked == true)
-						fmMain.dir = fmMain.CW;
-					else
-						fmMain.dir = fmMain.CCW;
-					break;
+						// CW is stored when the CW button is checked and CCW otherwise; rdoberCW is
+						// checked by default.
+						if (rdoberCW.Checked == true)
+							fmMain.dir = fmMain.CW;
+						else
+							fmMain.dir = fmMain.CCW;
+						break;
 
-				case fmMain.i8091_Lsp_Move :
-				case fmMain.i8091_Hsp_Move :
-					if (rdoberCW.Checked == true)
-						fmMain.dir = fmMain.CW;
-					else
-						fmMain.dir = fmMain.CCW;
-					break;
+					case fmMain.i8091_Lsp_Move :
+					case fmMain.i8091_Hsp_Move :
+						if (rdoberCW.Checked == true)
+							fmMain.dir = fmMain.CW;
+						else
+							fmMain.dir = fmMain.CCW;
+						break;
 
-				case fmMain.i8091_Csp_Move :
-					fmMain.speed = Convert.ToUInt16(textBoxPulse.Text);
+					case fmMain.i8091_Csp_Move :
+						fmMain.speed = Convert.ToUInt16(textBoxPulse.Text);
 
-					if (rdoberCW.Checked == true)
-						fmMain.dir = fmMain.CW;
-					else
-						fmMain.dir = fmMain.CCW;
-					break;
+						if (rdoberCW.Checked == true)
+							fmMain.dir = fmMain.CW;
+						else
+							fmMain.dir = fmMain.CCW;
+						break;
 
-				case fmMain.i8091_Intp_Line :
-				case fmMain.i8091_Intp_Pulse :
-					// Convert.ToInt16 throws outside -32768 to 32767 instead of wrapping like
-					// fmDlg1's cast.
-					fmMain.xpulse =  Convert.ToInt16(textBoxPulse.Text);
-					break;
+					case fmMain.i8091_Intp_Line :
+					case fmMain.i8091_Intp_Pulse :
+						// Convert.ToInt16 throws outside -32768 to 32767 instead of wrapping like
+						// fmDlg1's cast.
+						fmMain.xpulse =  Convert.ToInt16(textBoxPulse.Text);
+						break;
 
-				case fmMain.i8091_Intp_Line02 :
-					fmMain.x =  Convert.ToInt32(textBoxPulse.Text);
-					break;
+					case fmMain.i8091_Intp_Line02 :
+						fmMain.x =  Convert.ToInt32(textBoxPulse.Text);
+						break;
 
-				case fmMain.i8091_Intp_Circle02 :
-				case fmMain.i8091_Intp_Arc02 :
-					// Only x is stored for Circle02 and Arc02; y and R are set only by fmDlg1.
-					fmMain.x =  Convert.ToInt32(textBoxPulse.Text);
-					break;
+					case fmMain.i8091_Intp_Circle02 :
+					case fmMain.i8091_Intp_Arc02 :
+						// Only x is stored for Circle02 and Arc02; y and R are set only by fmDlg1.
+						fmMain.x =  Convert.ToInt32(textBoxPulse.Text);
+						break;
+				}
+			}
+			catch (FormatException)
+			{
+				return;
+			}
+			catch (OverflowException)
+			{
+				return;
 			}
 
 			fmMain.btnOK = true;

@@ -1065,9 +1065,8 @@ namespace Demo
 
 			btnOK = false;
 
-			// fmDlg2 fills comboBoxX and comboBoxY with mode names, but its Items still hold the
-			// Normal and Reverse entries, so SelectedIndex decides the stored value, not the shown
-			// text.
+			// fmDlg2 lists the mode names in comboBoxX and comboBoxY, so the picked index is the
+			// mode stored.
 			fmDlg2 m_fmDlg = new fmDlg2();
 
 			m_fmDlg.ShowDialog();
@@ -1380,8 +1379,8 @@ namespace Demo
 
 			if (btnOK==true && axis!=0) 
 			{
-				// speed comes from textBoxPulse in fmDlg2; Convert.ToUInt16 throws on empty text
-				// or on values above 65535.
+				// speed comes from textBoxPulse in fmDlg2, which stays open on empty text or on
+				// values above 65535.
 				Wincon.Wcon.i8091.CSP_MOVE(slot91, dir, axis, speed);
 			}
 		}
@@ -1414,8 +1413,8 @@ namespace Demo
 			textBoxCmd.Text = "Intp Line";
 			btnOK = false ;
 
-			xpulse = 0 ;
-			ypulse = 0 ;
+			x = 0 ;
+			y = 0 ;
 
 			fmDlg1 m_fmDlg = new fmDlg1();
 			m_fmDlg.ShowDialog();
@@ -1424,8 +1423,6 @@ namespace Demo
 
 			if( btnOK == true)
 			{
-				// Sends x and y, not the xpulse and ypulse values the dialog edits for this
-				// command.
 				Wincon.Wcon.i8091.INTP_LINE(slot91, x, y);
 			}
 		}

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -44,6 +45,13 @@ namespace Demo.Tests
 		private static void Pick(Form dialog, string combo, int index)
 		{
 			Get<ComboBox>(dialog, combo).SelectedIndex = index;
+		}
+
+		/// <summary>Types text into a box of the dialog and presses OK; returns what the click threw.</summary>
+		private static Exception OkWith(Form dialog, string box, string text)
+		{
+			Text(dialog, box, text);
+			return Record.Exception(() => Get<Button>(dialog, "btnOK").PerformClick());
 		}
 
 		[Fact]
@@ -153,6 +161,12 @@ namespace Demo.Tests
 				Assert.Equal("PULSE_DIR", window.Get<TextBox>("textBoxYmode").Text);
 				Assert.Equal("OFF", window.Get<TextBox>("textBoxXson").Text);
 				Assert.Equal("ON", window.Get<TextBox>("textBoxNC").Text);
+
+				// OK with nothing picked keeps the options the dialogs show.
+				window.Click("btnSetMode", d => { }, "btnOK");
+				window.Click("btnSetServoOn", d => { }, "btnOK");
+				window.Click("btnSetNc", d => { }, "btnOK");
+				Assert.Equal(new[] { "SET_MODE(1, 0, 1)", "SET_SERVO_ON(1, 0, 1)", "SET_NC(1, 0)" }, window.Sent());
 			}
 		}
 
@@ -199,8 +213,10 @@ namespace Demo.Tests
 			using (MainWindow window = new MainWindow())
 			{
 				window.Sent();
-				window.Click("btnLspPulseMove", d => { Check(d, "rdoberXAxis"); Text(d, "textBoxPulse", "500"); }, "btnOK");
+				Exception empty = null;
+				window.Click("btnLspPulseMove", d => { Check(d, "rdoberXAxis"); empty = OkWith(d, "textBoxPulse", ""); OkWith(d, "textBoxPulse", "500"); });
 				window.Click("btnHspPulseMove", d => { Check(d, "rdoberXAxis"); Text(d, "textBoxPulse", "500"); }, "btnOK");
+				Assert.Null(empty);
 				Assert.Equal(new[] { "LSP_PULSE_MOVE(1, 1, 500)", "HSP_PULSE_MOVE(1, 1, 500)" }, window.Sent());
 			}
 		}
@@ -213,7 +229,9 @@ namespace Demo.Tests
 				window.Sent();
 				window.Click("btnLspMove", d => { Check(d, "rdoberXAxis"); Check(d, "rdoberCW"); }, "btnOK");
 				window.Click("btnHspMove", d => { Check(d, "rdoberYAxis"); Check(d, "rdoberCCW"); }, "btnOK");
-				window.Click("btnCspMove", d => { Check(d, "rdoberXAxis"); Check(d, "rdoberCCW"); Text(d, "textBoxPulse", "300"); }, "btnOK");
+				Exception tooFast = null;
+				window.Click("btnCspMove", d => { Check(d, "rdoberXAxis"); Check(d, "rdoberCCW"); tooFast = OkWith(d, "textBoxPulse", "70000"); OkWith(d, "textBoxPulse", "300"); });
+				Assert.Null(tooFast);
 				Assert.Equal(new[] { "LSP_MOVE(1, 0, 1)", "HSP_MOVE(1, 1, 2)", "CSP_MOVE(1, 1, 1, 300)" }, window.Sent());
 			}
 		}
@@ -264,7 +282,9 @@ namespace Demo.Tests
 				window.Sent();
 				window.Click("btnIntpPulse", d => { Text(d, "textBoxX", "100"); Text(d, "textBoxY", "-50"); }, "btnOK");
 				window.Click("btnIntpLine", d => { Text(d, "textBoxX", "300"); Text(d, "textBoxY", "200"); }, "btnOK");
-				window.Click("btnIntpLine02", d => { Text(d, "textBoxX", "40"); Text(d, "textBoxY", "-60"); }, "btnOK");
+				Exception empty = null;
+				window.Click("btnIntpLine02", d => { Text(d, "textBoxY", "-60"); empty = OkWith(d, "textBoxX", ""); OkWith(d, "textBoxX", "40"); });
+				Assert.Null(empty);
 				Assert.Equal(new[] { "INTP_PULSE(1, 100, -50)", "INTP_LINE(1, 300, 200)", "INTP_LINE02(1, 40, -60, 5, 0)" }, window.Sent());
 			}
 		}
