@@ -58,7 +58,7 @@ namespace Demo
 		// status
 		public const byte READY = 0;
 
-		// degfine Axis
+		// define Axis
 		public const byte X_axis = 1;
 		public const byte Y_axis = 2;
 
@@ -88,7 +88,7 @@ namespace Demo
 		/// </summary>
 		public static bool btnOK = false;
 
-		// screen rander
+		// screen render
 		private System.Windows.Forms.Label labelStop;
 		private System.Windows.Forms.Label labelXY;
 		private System.Windows.Forms.Label labelInfo;
@@ -153,13 +153,13 @@ namespace Demo
 		private System.Windows.Forms.Label labelDDA;
 		private System.Windows.Forms.Label labelCmd;
 		private System.Windows.Forms.TextBox textBoxCmd;
-		private System.Windows.Forms.Label labelReslutMsg;
+		private System.Windows.Forms.Label labelResultMsg;
 		private System.Windows.Forms.ListBox listBoxMsg;
 		private System.Windows.Forms.Label labelCard;
 		private System.Windows.Forms.Button btnExit;
 
 		/// <summary>
-		/// Static so the dialogs can read and overwrite the card settings directly; Form1_Load
+		/// Static so the dialogs can read and overwrite the card settings directly; fmMain_Load
 		/// fills it before anything else reads it.
 		/// </summary>
 		public static i8091CardType card1;
@@ -256,7 +256,7 @@ namespace Demo
 			this.labelDDA = new System.Windows.Forms.Label();
 			this.labelCmd = new System.Windows.Forms.Label();
 			this.textBoxCmd = new System.Windows.Forms.TextBox();
-			this.labelReslutMsg = new System.Windows.Forms.Label();
+			this.labelResultMsg = new System.Windows.Forms.Label();
 			this.listBoxMsg = new System.Windows.Forms.ListBox();
 			this.btnExit = new System.Windows.Forms.Button();
 			this.labelCard = new System.Windows.Forms.Label();
@@ -758,12 +758,12 @@ namespace Demo
 			this.textBoxCmd.Size = new System.Drawing.Size(144, 22);
 			this.textBoxCmd.Text = "";
 			// 
-			// labelReslutMsg
+			// labelResultMsg
 			// 
-			this.labelReslutMsg.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
-			this.labelReslutMsg.Location = new System.Drawing.Point(16, 240);
-			this.labelReslutMsg.Size = new System.Drawing.Size(144, 20);
-			this.labelReslutMsg.Text = "Result Information";
+			this.labelResultMsg.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+			this.labelResultMsg.Location = new System.Drawing.Point(16, 240);
+			this.labelResultMsg.Size = new System.Drawing.Size(144, 20);
+			this.labelResultMsg.Text = "Result Information";
 			// 
 			// listBoxMsg
 			// 
@@ -790,7 +790,7 @@ namespace Demo
 			this.ClientSize = new System.Drawing.Size(634, 430);
 			this.Controls.Add(this.labelCard);
 			this.Controls.Add(this.btnExit);
-			this.Controls.Add(this.labelReslutMsg);
+			this.Controls.Add(this.labelResultMsg);
 			this.Controls.Add(this.listBoxMsg);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.textBoxYson);
@@ -830,8 +830,8 @@ namespace Demo
 			this.Controls.Add(this.panel4);
 			this.Controls.Add(this.panel2);
 			this.Text = "Demo i8091 Card for Wincon8000";
-			this.Closing += new System.ComponentModel.CancelEventHandler(Form1_Closing);
-			this.Load += new System.EventHandler(Form1_Load);
+			this.Closing += new System.ComponentModel.CancelEventHandler(fmMain_Closing);
+			this.Load += new System.EventHandler(fmMain_Load);
 		}
 		#endregion
 
@@ -852,7 +852,7 @@ namespace Demo
 		/// Answering No cancels the close, so both the Exit button and the window close box go
 		/// through this prompt.
 		/// </summary>
-		private void Form1_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		private void fmMain_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			DialogResult result = MessageBox.Show("Do you want to Close the System?", 
 				                        "Exit", 
@@ -924,7 +924,7 @@ namespace Demo
 		/// Defaults are stored before infoShow and before the slot scan, because i8091_Initialize
 		/// sends card1's values to the card.
 		/// </summary>
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void fmMain_Load(object sender, System.EventArgs e)
 		{
 			byte    iNameLength ;
 			string  str = "";
