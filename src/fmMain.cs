@@ -926,7 +926,6 @@ namespace Demo
 		/// </summary>
 		private void fmMain_Load(object sender, System.EventArgs e)
 		{
-			byte    iNameLength ;
 			string  str = "";
 
 			card1.DDA = 10 ;
@@ -948,8 +947,7 @@ namespace Demo
 			// turn and the last one found stays selected.
 			for (int i = 1; i < 8; i++)
 			{
-				iNameLength = (byte)Wincon.Wcon.System.GetNameOfModule(i, ref str);
-				switch (iNameLength)
+				switch ((byte)Wincon.Wcon.System.GetNameOfModule(i, ref str))
 				{
 					case 91:
 							slot91 = (byte)i;
@@ -980,7 +978,6 @@ namespace Demo
 		/// </summary>
 		private void comboBoxSlot_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			int iNameLength;
 			byte iRetSlot;
 			
 			string str = "";
@@ -988,8 +985,7 @@ namespace Demo
 			// comboBoxSlot only lists 1 to 7, so Convert.ToByte gets a digit unless the text is
 			// typed by hand.
 			iRetSlot = Convert.ToByte(comboBoxSlot.Text) ;
-			iNameLength = Wincon.Wcon.System.GetNameOfModule(iRetSlot, ref str);
-			switch ( iNameLength)
+			switch (Wincon.Wcon.System.GetNameOfModule(iRetSlot, ref str))
 			{
 				case 91:
 					slot91 = iRetSlot;
