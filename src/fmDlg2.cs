@@ -289,8 +289,8 @@ namespace Demo
 					// comboBoxO is set to Normal but not read back for Set_Defdir; only comboBoxX
 					// and comboBoxY are stored.
 					comboBoxO.Text = "Normal";
-					comboBoxX.Text = ( fmMain.card1.xdir == 0 ? "Normal" : "Reverse");
-					comboBoxY.Text = ( fmMain.card1.ydir == 0 ? "Normal" : "Reverse");
+					comboBoxX.Text = ( fmMain.card1.xdir == fmMain.NORMAL ? "Normal" : "Reverse");
+					comboBoxY.Text = ( fmMain.card1.ydir == fmMain.NORMAL ? "Normal" : "Reverse");
 					break;
 
 				case fmMain.i8091_Set_Mode:
@@ -315,8 +315,8 @@ namespace Demo
 					comboBoxX.Items.AddRange(new object[] {"CW_CCW", "PULSE_DIR"});
 					comboBoxY.Items.Clear();
 					comboBoxY.Items.AddRange(new object[] {"CW_CCW", "PULSE_DIR"});
-					comboBoxX.Text = ( fmMain.card1.xmode == 0 ? "CW_CCW" : "PULSE_DIR");
-					comboBoxY.Text = ( fmMain.card1.ymode == 0 ? "CW_CCW" : "PULSE_DIR");
+					comboBoxX.Text = ( fmMain.card1.xmode == fmMain.CW_CCW ? "CW_CCW" : "PULSE_DIR");
+					comboBoxY.Text = ( fmMain.card1.ymode == fmMain.CW_CCW ? "CW_CCW" : "PULSE_DIR");
 					break;
 
 				case fmMain.i8091_Set_Servo_On:
@@ -341,8 +341,8 @@ namespace Demo
 					comboBoxX.Items.AddRange(new object[] {"OFF", "ON"});
 					comboBoxY.Items.Clear();
 					comboBoxY.Items.AddRange(new object[] {"OFF", "ON"});
-					comboBoxX.Text = ( fmMain.card1.xson == 0 ? "OFF" : "ON");
-					comboBoxY.Text = ( fmMain.card1.yson == 0 ? "OFF" : "ON");
+					comboBoxX.Text = ( fmMain.card1.xson == fmMain.OFF ? "OFF" : "ON");
+					comboBoxY.Text = ( fmMain.card1.yson == fmMain.OFF ? "OFF" : "ON");
 					break;
 
 				case fmMain.i8091_Set_Nc:

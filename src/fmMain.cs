@@ -67,8 +67,8 @@ namespace Demo
 		public const byte CCW = 1;
 
 		// user define
-		public static byte axis = 1;
-		public static byte dir = 0;
+		public static byte axis = X_axis;
+		public static byte dir = CW;
 		public static int pulse = 0;
 		public static ushort speed = 0;
 		public static short xpulse = 0;
@@ -878,13 +878,13 @@ namespace Demo
 			textBoxLSP.Text = Convert.ToString(card1.LSP) ;
 			textBoxHSP.Text = Convert.ToString(card1.HSP) ;
 
-			textBoxXmode.Text = ( card1.xmode == 0 ?  "CW_CCW": "PULSE_DIR" );
-			textBoxYmode.Text = ( card1.ymode == 0 ?  "CW_CCW": "PULSE_DIR" );
-			textBoxXdir.Text = ( card1.xdir == 0 ?  "NORMAL": "REVERSE" );
-			textBoxYdir.Text = ( card1.ydir == 0 ?  "NORMAL": "REVERSE" );
-			textBoxXson.Text = ( card1.xson == 0 ?  "OFF": "ON" );
-			textBoxYson.Text = ( card1.yson == 0 ?  "OFF": "ON" );
-			textBoxNC.Text = (card1.NCmode == 0 ? "OFF" : "ON" );
+			textBoxXmode.Text = ( card1.xmode == CW_CCW ?  "CW_CCW": "PULSE_DIR" );
+			textBoxYmode.Text = ( card1.ymode == CW_CCW ?  "CW_CCW": "PULSE_DIR" );
+			textBoxXdir.Text = ( card1.xdir == NORMAL ?  "NORMAL": "REVERSE" );
+			textBoxYdir.Text = ( card1.ydir == NORMAL ?  "NORMAL": "REVERSE" );
+			textBoxXson.Text = ( card1.xson == OFF ?  "OFF": "ON" );
+			textBoxYson.Text = ( card1.yson == OFF ?  "OFF": "ON" );
+			textBoxNC.Text = (card1.NCmode == OFF ? "OFF" : "ON" );
 		}
 
 		/// <summary>
@@ -933,13 +933,13 @@ namespace Demo
 			card1.LSP = 5 ;
 			card1.HSP = 150 ;
 
-			card1.xmode = 0 ;
-			card1.ymode = 0 ;
-			card1.xdir = 0 ;
-			card1.ydir = 0 ;
-			card1.xson = 1 ;
-			card1.yson = 1 ;
-			card1.NCmode = 0 ;
+			card1.xmode = CW_CCW ;
+			card1.ymode = CW_CCW ;
+			card1.xdir = NORMAL ;
+			card1.ydir = NORMAL ;
+			card1.xson = ON ;
+			card1.yson = ON ;
+			card1.NCmode = OFF ;
 
 			infoShow();
 			
