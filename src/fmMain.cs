@@ -11,11 +11,11 @@ namespace Demo
 	public class fmMain : System.Windows.Forms.Form
 	{
 		// I/O CMD LIST
-		public const byte i8091_Reset_System = 1;
 		/// <summary>
 		/// Command codes are shared with fmDlg1 and fmDlg2 through the static cmdNo, which tells a
 		/// dialog which fields to show and which values to write back on OK.
 		/// </summary>
+		public const byte i8091_Reset_System = 1;
 		public const byte i8091_Set_Var = 2;
 		public const byte i8091_Set_Defdir = 3;
 		public const byte i8091_Set_Mode = 4;
